@@ -1,0 +1,7 @@
+namespace futbolparaguayo.Admob
+{
+    public interface IAdInterstitial
+    {
+        bool ShowAd();
+    }
+}

@@ -1,0 +1,8 @@
+namespace futbolparaguayo
+{
+    public interface IAppVersionAndBuild
+    {
+        string GetVersionNumber();
+        string GetBuildNumber();
+    }
+}
