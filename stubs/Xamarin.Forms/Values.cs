@@ -1,81 +1,49 @@
-// Stand-in for Xamarin.Forms' value types and enums. Styling values are only kept, never drawn.
+// Stand-in for Xamarin.Forms' value types and enums. Nothing is drawn or laid out here, so styling values are
+// only made from their XAML text, not kept.
 namespace Xamarin.Forms
 {
     public struct Color
     {
-        readonly string value;
-
-        Color(string value)
-        {
-            this.value = value;
-        }
-
-        public static readonly Color Black = new Color("Black");
-        public static readonly Color White = new Color("White");
-        public static readonly Color Transparent = new Color("Transparent");
+        public static readonly Color Black = new Color();
+        public static readonly Color White = new Color();
+        public static readonly Color Transparent = new Color();
 
         public static Color FromHex(string hex)
         {
-            return new Color(hex);
-        }
-
-        public override string ToString()
-        {
-            return value;
+            return new Color();
         }
     }
 
     public struct Thickness
     {
-        public Thickness(double uniform) : this(uniform, uniform, uniform, uniform)
+        public Thickness(double uniform)
         {
         }
 
-        public Thickness(double horizontal, double vertical) : this(horizontal, vertical, horizontal, vertical)
+        public Thickness(double horizontal, double vertical)
         {
         }
 
         public Thickness(double left, double top, double right, double bottom)
         {
-            Left = left;
-            Top = top;
-            Right = right;
-            Bottom = bottom;
         }
-
-        public double Left { get; }
-        public double Top { get; }
-        public double Right { get; }
-        public double Bottom { get; }
     }
 
     public struct Rectangle
     {
         public Rectangle(double x, double y, double width, double height)
         {
-            X = x;
-            Y = y;
-            Width = width;
-            Height = height;
         }
-
-        public double X { get; }
-        public double Y { get; }
-        public double Width { get; }
-        public double Height { get; }
     }
 
     public struct GridLength
     {
         public GridLength(double value)
         {
-            Value = value;
         }
 
-        public double Value { get; }
-
-        public static readonly GridLength Auto = new GridLength(-1);
-        public static readonly GridLength Star = new GridLength(-2);
+        public static readonly GridLength Auto = new GridLength();
+        public static readonly GridLength Star = new GridLength();
     }
 
     public struct LayoutOptions

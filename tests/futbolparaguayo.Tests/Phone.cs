@@ -19,8 +19,14 @@ namespace futbolparaguayo.Tests
     {
         public static string Start(params string[] taps)
         {
+            return StartIn(CultureInfo.InvariantCulture, taps);
+        }
+
+        // The same on a phone set to this language.
+        public static string StartIn(CultureInfo phone, params string[] taps)
+        {
             AppResources.Culture = null;
-            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.InvariantCulture;
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = phone;
             while (PopupNavigation.Instance.PopupStack.Count > 0)
                 PopupNavigation.Instance.PopAsync();
             var output = new StringWriter();
