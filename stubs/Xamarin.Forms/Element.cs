@@ -1,9 +1,7 @@
 // Stand-in for Xamarin.Forms' element tree: binding context and bindings, names, the view base classes.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace Xamarin.Forms
 {
