@@ -68,7 +68,7 @@ namespace Xamarin.Forms.Platform.Android
                     var navigating = new WebNavigatingEventArgs(webView.Source.Url);
                     webView.SendNavigating(navigating);
                     if (!navigating.Cancel)
-                        webView.SendNavigated(new WebNavigatedEventArgs(webView.Source.Url, WebNavigationResult.Failure));
+                        webView.SendNavigated(new WebNavigatedEventArgs(WebNavigationResult.Failure));
                 }
                 newWebViews = new List<WebView>();
                 lines = new List<Line>();

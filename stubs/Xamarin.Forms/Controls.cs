@@ -83,13 +83,11 @@ namespace Xamarin.Forms
 
     public class WebNavigatedEventArgs : EventArgs
     {
-        public WebNavigatedEventArgs(string url, WebNavigationResult result)
+        public WebNavigatedEventArgs(WebNavigationResult result)
         {
-            Url = url;
             Result = result;
         }
 
-        public string Url { get; }
         public WebNavigationResult Result { get; }
     }
 

@@ -21,7 +21,7 @@ namespace futbolparaguayo.Tests
             Assert.True(loader.IsVisible && loader.IsRunning);
             Assert.False(webView.IsVisible);
 
-            webView.SendNavigated(new WebNavigatedEventArgs(webView.Source.Url, WebNavigationResult.Failure));
+            webView.SendNavigated(new WebNavigatedEventArgs(WebNavigationResult.Failure));
             Assert.False(loader.IsVisible || loader.IsRunning);
             Assert.True(webView.IsVisible);
 
