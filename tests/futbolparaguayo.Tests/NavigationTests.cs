@@ -40,14 +40,15 @@ namespace futbolparaguayo.Tests
         [Fact]
         public void InterstitialShowsOnceTheCounterReachesTheLimitAndTheCounterStartsAgain()
         {
-            // Each pick counts twice: its selection, then the selection cleared.
-            var output = Phone.Start("burger.png", "Positions", "burger.png", "Scorers");
+            // Only picks count, not the selection cleared after each one.
+            var picks = new[] { "burger.png", "Positions", "burger.png", "Scorers", "burger.png", "Round", "burger.png", "Home" };
+            var output = Phone.Start(picks);
             Assert.DoesNotContain("Interstitial ad shown", output);
 
-            output = Phone.Start("burger.png", "Positions", "burger.png", "Scorers", "burger.png", "Round");
+            output = Phone.Start(picks.Concat(new[] { "burger.png", "Latin America" }).ToArray());
             Assert.Single(Regex.Matches(output, "Interstitial ad shown"));
-            Assert.Equal(1, App.AddCounter);
-            Assert.IsType<RoundPage>(Phone.Detail);
+            Assert.Equal(0, App.AddCounter);
+            Assert.IsType<LatinAmericaPage>(Phone.Detail);
         }
 
         [Fact]

@@ -39,6 +39,9 @@ namespace futbolparaguayo.MasterDetailNavigation
 
         void ListView_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
+            if (e.SelectedItem == null)
+                return;
+
             // Control para mostrar el anuncio cada cierto número de páginas cargadas
             if (App.AddCounter < App.PagesLoadedTillShowAdd)
             {
