@@ -31,10 +31,10 @@ namespace futbolparaguayo
             };
 
         }
-        public void SetWebView(string Url , int with , int height)
+        public void SetWebView(string Url , int width , int height)
         {
             this.webView.Source = Url;
-            this.webView.WidthRequest = with;
+            this.webView.WidthRequest = width;
             this.webView.HeightRequest = height;
         }
     }
