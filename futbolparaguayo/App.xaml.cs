@@ -9,8 +9,8 @@ namespace futbolparaguayo
         public static double ScreenWidth;
         public static int WebViewWidth = 320; // the width the fctables.com widgets are made for
         public static IAdInterstitial adInterstitial;
-        public static int AddCounter;
-        public static int PagesLoadedTillShowAdd = 5;
+        public static int AdCounter;
+        public static int PagesLoadedTillShowAd = 5;
 
         public App()
         {

@@ -34,7 +34,7 @@ namespace futbolparaguayo.MasterDetailNavigation
                 IsPresented = !IsPresented;
             });
 
-            App.AddCounter = 1;
+            App.AdCounter = 1;
         }
 
         void ListView_ItemSelected(object sender, SelectedItemChangedEventArgs e)
@@ -43,15 +43,15 @@ namespace futbolparaguayo.MasterDetailNavigation
                 return;
 
             // Control para mostrar el anuncio cada cierto número de páginas cargadas
-            if (App.AddCounter < App.PagesLoadedTillShowAdd)
+            if (App.AdCounter < App.PagesLoadedTillShowAd)
             {
-                App.AddCounter += 1;
+                App.AdCounter += 1;
             }
             else
             {
                 if (App.adInterstitial.ShowAd())
                 {
-                    App.AddCounter = 0;
+                    App.AdCounter = 0;
                 }
             }
 

@@ -47,7 +47,7 @@ namespace futbolparaguayo.Tests
 
             output = Phone.Start(picks.Concat(new[] { "burger.png", "Latin America" }).ToArray());
             Assert.Single(Regex.Matches(output, "Interstitial ad shown"));
-            Assert.Equal(0, App.AddCounter);
+            Assert.Equal(0, App.AdCounter);
             Assert.IsType<LatinAmericaPage>(Phone.Detail);
         }
 
