@@ -14,14 +14,14 @@ namespace futbolparaguayo.Pages
         {
             InitializeComponent();
 
-            string s;
+            string language;
             if (Application.Current.Properties.ContainsKey("language"))
-                s = TranslateExtension.GetLanguageFromInitials(Application.Current.Properties["language"].ToString());
+                language = TranslateExtension.GetLanguageFromInitials(Application.Current.Properties["language"].ToString());
             else
-                s = TranslateExtension.GetLanguageFromInitials(DependencyService.Get<ILocalize>().GetCurrentCultureInfo().TwoLetterISOLanguageName);
+                language = TranslateExtension.GetLanguageFromInitials(DependencyService.Get<ILocalize>().GetCurrentCultureInfo().TwoLetterISOLanguageName);
 
-            languageIcon.Source = s.ToLower() + ".png";
-            languageText.Text = TranslateExtension.ProvideValue(s);
+            languageIcon.Source = language.ToLower() + ".png";
+            languageText.Text = TranslateExtension.ProvideValue(language);
 
             string[] competitions = new[] { AppResources.PrimeraDivision, AppResources.SegundaDivision, AppResources.Libertadores, AppResources.Sudamericana, AppResources.Country };
             competitionsListView.ItemsSource = competitions;
