@@ -61,7 +61,7 @@ namespace futbolparaguayo.Pages
 		async void Handle_Shared_Clicked(object sender, System.EventArgs e)
 		{
 			string link = Localization.AppResources.IOSAppLink;
-			if (Device.RuntimePlatform == "Android")
+			if (Device.RuntimePlatform == Device.Android)
 			{
 
 				link = Localization.AppResources.AndroidAppLink;
@@ -78,7 +78,7 @@ namespace futbolparaguayo.Pages
 		void Handle_Rated_Clicked(object sender, System.EventArgs e)
 		{
 			string link = Localization.AppResources.IOSRateAppLink;
-			if (Device.RuntimePlatform == "Android")
+			if (Device.RuntimePlatform == Device.Android)
 			{
 
 				link = Localization.AppResources.AndroidRateAppLink;
